@@ -10,7 +10,7 @@ namespace Rendario.Mail
             {
                 case ServerTransport.TCP:
                     address = string.Format("net.tcp://{0}:{1}", settings.Address, settings.TcpPort);
-                    return new System.ServiceModel.NetTcpBinding(System.ServiceModel.SecurityMode.None);
+                    return new System.ServiceModel.NetTcpBinding();
                 case ServerTransport.NamedPipes:
                     address = string.Format("net.pipe://{0}/{1}", settings.Address,
                         SenderGlobalsCommon.ServiceNameAndVersion);
